@@ -69,10 +69,17 @@ namespace Telerik.ExamplesCSharp.RadCalendar.Programming.DayRenderEvent
 		}
 		#endregion
 
+		/// <summary>
+		/// Colours the chosen day of the shown month and writes the typed text under its number;
+		/// the neighbouring months' days are left alone.
+		/// </summary>
 		private void CustomizeDay( object sender, Telerik.WebControls.Base.Calendar.Events.DayRenderEventArgs e )
 		{
-			
-			
+			if (e.Day.Date >= startDate && e.Day.Date <= endDate && e.Day.Date.Day == DayOfMonth)
+			{
+				e.Cell.Style["background-color"] = backgroundColor;
+				e.Cell.Text += "<br />" + Server.HtmlEncode(eventString);
+			}
 		}
 	}
 }
