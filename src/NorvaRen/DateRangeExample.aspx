@@ -2,6 +2,7 @@
 <%@ Register TagPrefix="uc" TagName="DateRange" Src="Controls/DateRange.ascx" %>
 <html>
 <head>
+	<meta charset="utf-8" />
 	<style>.radCalSelect { background: #fc6; } .otherMonth { color: #aaa; } .titlebar { font-weight: bold; }</style>
 	<script type="text/javascript">
 	function onDateClick(date, calendarId)
