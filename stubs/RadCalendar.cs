@@ -173,6 +173,7 @@ namespace Telerik.WebControls
 		{
 			base.OnPreRender(e);
 			this.Page.ClientScript.RegisterClientScriptBlock(typeof(RadCalendar), "select", Script, true);
+			// Registers __doPostBack, which the navigation links call.
 			this.Page.ClientScript.GetPostBackEventReference(this, "");
 		}
 

@@ -30,7 +30,8 @@ public class JobTests : IClassFixture<Site>
 	public void DateRangeIsStyledInDanishAcrossPostbacksAndReadsItsInputs()
 	{
 		var page = site.Get("NorvaRen/DateRangeExample.aspx");
-		foreach (var view in new[] { page, site.Post(page, ("__EVENTTARGET", "range$fromDateCal"), ("__EVENTARGUMENT", "1")) })
+		var navigated = site.Post(page, ("__EVENTTARGET", "range$fromDateCal"), ("__EVENTARGUMENT", "1"));
+		foreach (var view in new[] { page, navigated })
 		{
 			Assert.Contains("<th></th><th>man</th><th>tir</th><th>ons</th><th>tor</th><th>fre</th><th>lør</th><th>søn</th>", view.Html);
 			Assert.Matches("<th class=\"DaysOfWeek\">[0-9]+</th>", view.Html);
@@ -41,7 +42,7 @@ public class JobTests : IClassFixture<Site>
 			Assert.All(view.Cells("range_fromDateCal").Values, cell => Assert.Contains("onclick=\"onDateClick(this.title, 'range_fromDateCal');", cell));
 		}
 		var next = Today.AddMonths(1);
-		Assert.Contains(Iso(new DateTime(next.Year, next.Month, 15)), site.Post(page, ("__EVENTTARGET", "range$fromDateCal"), ("__EVENTARGUMENT", "1")).Cells("range_fromDateCal").Keys);
+		Assert.Contains(Iso(new DateTime(next.Year, next.Month, 15)), navigated.Cells("range_fromDateCal").Keys);
 		Assert.Contains("From 2026-12-01 to 2026-12-24", site.Post(page, ("range$fromDateIn", "2026-12-01"), ("range$toDateIn", "2026-12-24")).Html);
 		Assert.Contains("From 0001-01-01 to 2026-12-24", site.Post(page, ("range$fromDateIn", ""), ("range$toDateIn", "2026-12-24")).Html);
 	}
