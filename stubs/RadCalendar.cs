@@ -31,7 +31,7 @@ namespace Telerik.WebControls
 		/// <summary>
 		/// The properties declared here; those that can be set are kept in view state.
 		/// </summary>
-		private static readonly PropertyInfo[] Settings = typeof(RadCalendar).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+		private static readonly PropertyInfo[] KeptProperties = typeof(RadCalendar).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 
 		public RadCalendar() : base(HtmlTextWriterTag.Div)
 		{
@@ -105,7 +105,7 @@ namespace Telerik.WebControls
 		protected override object SaveViewState()
 		{
 			Hashtable settings = new Hashtable();
-			foreach (PropertyInfo property in Settings)
+			foreach (PropertyInfo property in KeptProperties)
 			{
 				if (property.CanWrite)
 				{
@@ -121,7 +121,7 @@ namespace Telerik.WebControls
 			Pair state = (Pair)savedState;
 			base.LoadViewState(state.First);
 			Hashtable settings = (Hashtable)state.Second;
-			foreach (PropertyInfo property in Settings)
+			foreach (PropertyInfo property in KeptProperties)
 			{
 				if (property.CanWrite)
 				{
