@@ -98,6 +98,7 @@ public class JobTests : IClassFixture<Site>
 	{
 		var page = site.Get("callendar1/_0CS/_03/webform1.aspx");
 		Assert.Matches("^Selected date: [^<]*29[^<]*2024", site.Post(page, ("firstInput", "2024-02-29"), ("Button1", "Select")).Html);
+		Assert.StartsWith("<html>", site.Post(page, ("firstInput", ""), ("Button1", "Select")).Html);
 	}
 
 	[Fact]

@@ -50,9 +50,12 @@ namespace callendar1._0CS._03
 		/// </summary>
 		private void Button1_Click(object sender, System.EventArgs e)
 		{		
-			// Empty or invalid text makes Parse throw a FormatException.
-			DateTime dt = DateTime.Parse(this.firstInput.Text);
-			Response.Write("Selected date: "+ dt);
+			// Empty or invalid text writes nothing.
+			DateTime dt;
+			if (DateTime.TryParse(this.firstInput.Text, out dt))
+			{
+				Response.Write("Selected date: "+ dt);
+			}
 			
 		}
 
