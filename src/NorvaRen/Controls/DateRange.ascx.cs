@@ -110,7 +110,7 @@ namespace NorvaRen.Controls
 			// Five entries, one per ID used above: VisualSetting1, VisualSetting2, OtherMonth,
 			// TitleBar and TableLayout.
 			Telerik.WebControls.RichUIDisplayInfo[] displaySettings = new Telerik.WebControls.RichUIDisplayInfo[5];
-			for (int i=0;i<5;i++)
+			for (int i=0;i<displaySettings.Length;i++)
 			{
 				displaySettings[i]	= new Telerik.WebControls.RichUIDisplayInfo();			
 				switch (i)
@@ -144,7 +144,7 @@ namespace NorvaRen.Controls
 				}				
 			}		
 			// Added on each call, so calling this twice for one calendar would add every ID twice.
-			for (int i=0;i<5;i++)
+			for (int i=0;i<displaySettings.Length;i++)
 				calObj.VisualSettings.Add(displaySettings[i]);
 			// onDateClick is a client function that the page hosting this control must supply.
 			calObj.ClientEvents.OnDateClick="onDateClick";
